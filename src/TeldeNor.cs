@@ -36,7 +36,7 @@ namespace AudioFactory
                 return;
             }
 
-            VLResFactory.ResFactory.Instance.GetAssetFile(guid, info =>
+            ResFactory.Instance.GetAssetFile(guid, info =>
             {
                 // The callback can run after the player has moved to a different GUID, so the path
                 // is applied only when the proxy still reports this same GUID; a stale result is
